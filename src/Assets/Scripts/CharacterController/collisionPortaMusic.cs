@@ -1,0 +1,31 @@
+using UnityEngine;
+
+public class collisionPortaMusic : MonoBehaviour {
+
+    // Use this for initialization
+    void Start () {
+		
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		
+	}
+
+    public void OnCollisionEnter(Collision collision)
+    {
+        if (collision.gameObject.tag == "charTag")
+        {
+            controleDeCenaMusica.pertoDaPorta = true;
+            
+        }
+    }
+
+    public void OnCollisionExit(Collision collision)
+    {
+        if (collision.gameObject.tag == "charTag")
+        {
+            controleDeCenaMusica.pertoDaPorta = false;
+        }
+    }
+}//collisionportaMusic

@@ -1,0 +1,30 @@
+using UnityEngine;
+
+public class collisionQuadroTriMusic : MonoBehaviour {
+
+    // Use this for initialization
+    void Start () {
+		
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		
+	}
+
+    public void OnCollisionEnter(Collision collision)
+    {
+        if (collision.gameObject.tag == "charTag")
+        {
+            controleDeCenaMusica.pertoDoQuadroTri = true;
+        }
+    }
+
+    public void OnCollisionExit(Collision collision)
+    {
+        if (collision.gameObject.tag == "charTag")
+        {
+            controleDeCenaMusica.pertoDoQuadroTri = false;
+        }
+    }
+}

@@ -1,0 +1,58 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class itenCarKeyy : MonoBehaviour
+{
+    public Button itemCarKey;
+    public Image panelCarKeyColetado;
+    public AudioClip somGotItem;
+    private AudioSource sourceGotItem;
+    public bool liberarContador;
+    public float contador;
+    public Button CarKeyBag;
+    public Image baloon;
+    public Text textBaloon;
+    // Start is called before the first frame update
+    void Start()
+    {
+        sourceGotItem = GetComponent<AudioSource>();
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        if (liberarContador == true)
+        {
+            contador += 1 * Time.deltaTime;
+            if (contador >= 0.4f)
+            {
+                GameModeController.possuiCarKey = true;
+                GameModeController.chaveCarroINT++;
+
+                GameModeController.ItenChavedoCarroColetado = true;
+                CarKeyBag.gameObject.SetActive(true);
+                itemCarKey.gameObject.SetActive(false);
+
+                panelCarKeyColetado.gameObject.SetActive(true);
+                liberarContador = false;
+                contador = 0;
+
+
+            }
+        }
+    }
+    public void clicouNaKey()
+    {
+        if(controlCenaGaragem.emcimaDaEscada == true)
+        {
+            sourceGotItem.PlayOneShot(somGotItem, 0.4f);
+            liberarContador = true;
+        }
+        else
+        {
+            baloon.gameObject.SetActive(false);
+            baloon.gameObject.SetActive(true);
+            textBaloon.text = "It's too high! I can not reach it! \n I need to find another way to get this!"; 
+        }
+    }
+}

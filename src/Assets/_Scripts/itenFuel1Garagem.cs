@@ -1,0 +1,47 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class itenFuel1Garagem : MonoBehaviour
+{
+    public Button itemFuel;
+    public Image panelFuelColetado;
+    public AudioClip somGotItem;
+    private AudioSource sourceGotItem;
+    public bool liberarContador;
+    public float contador;
+    
+    // Start is called before the first frame update
+    void Start()
+    {
+        sourceGotItem = GetComponent<AudioSource>();
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        if(liberarContador == true)
+        {
+            contador += 1 * Time.deltaTime;
+            if(contador >= 0.4f)
+            {
+                
+                GameModeController.possuiGas = true;
+                GameModeController.gasolinaINT ++;
+
+                GameModeController.ItenFuelArm4GaragemColetado = true;
+                itemFuel.gameObject.SetActive(false);
+                
+                panelFuelColetado.gameObject.SetActive(true);
+                liberarContador = false;
+                contador = 0;
+
+
+            }
+        }
+    }
+    public void clicouNoFuel()
+    {
+        sourceGotItem.PlayOneShot(somGotItem, 0.4f);
+        liberarContador = true;
+    }
+}

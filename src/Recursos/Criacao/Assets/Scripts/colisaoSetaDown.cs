@@ -1,0 +1,32 @@
+using UnityEngine;
+
+public class colisaoSetaDown : MonoBehaviour
+{
+    // Start is called before the first frame update
+    void Start()
+    {
+        
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        
+    }
+
+    public void OnCollisionEnter(Collision collision)
+    {
+      if(collision.gameObject.tag == "charTag")
+      {
+          ControleDeCenaCOResq.pertoDaSetaDown = true;
+      }
+    }
+
+    public void OnCollisionExit(Collision collision)
+    {
+      if(collision.gameObject.tag == "charTag")
+      {
+          ControleDeCenaCOResq.pertoDaSetaDown = false;
+      }
+    }
+}

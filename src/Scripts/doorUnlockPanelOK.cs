@@ -1,0 +1,39 @@
+using UnityEngine;
+using UnityEngine.UI;
+public class doorUnlockPanelOK : MonoBehaviour {
+	public Image panelDoorUnlock;
+	public GameObject charSprite;
+
+	public AudioClip somButton;
+	private AudioSource sourceButton;
+
+
+	public float contador;
+	public bool liberarCOntador;
+
+	public Slider barraDeFome;
+	// Use this for initialization
+	void Start () {
+		sourceButton = GetComponent<AudioSource> ();
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		if (liberarCOntador == true) 
+		{
+			contador += 1f * Time.deltaTime;
+			if (contador >= 0.2f) {
+				liberarCOntador = false;
+				contador = 0f;
+				panelDoorUnlock.gameObject.SetActive (false);
+				charSprite.gameObject.SetActive (true);
+			}
+		}
+	}
+	public void clicouEmOK()
+	{
+		sourceButton.PlayOneShot (somButton);
+		liberarCOntador = true;
+		barraDeFome.gameObject.SetActive (true);
+	}
+}
