@@ -58,7 +58,7 @@ public class liberarEvylinOver : MonoBehaviour {
 			{
 				contadorAD = 0f;
 				liberarContadorAD = false;
-				adMob.liberarIntersticial = true;
+				adMobNEW.liberarIntersticial = true;
 			}
 		}
 

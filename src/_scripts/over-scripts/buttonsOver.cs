@@ -14,7 +14,7 @@ public class buttonsOver : MonoBehaviour {
     void Start()
     {
 		sourceButton = GetComponent<AudioSource> ();
-        adMob.liberarIntersticial = true;
+        adMobNEW.liberarIntersticial = true;
     }
 
     // Update is called once per frame

@@ -5,7 +5,7 @@ public class sceneControlOver : MonoBehaviour {
     // Start is called before the first frame update
     void Start()
     {
-        UnityAds.liberarIntersticial = true;
+        adMobNEW.liberarIntersticial = true;
     }
 
     // Update is called once per frame

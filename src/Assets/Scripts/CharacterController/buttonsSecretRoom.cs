@@ -10,7 +10,7 @@ public class buttonsSecretRoom : MonoBehaviour {
     // Use this for initialization
     void Start () {
         GameModeController.levelatual = 9;
-        adMob.liberarIntersticial = true;
+        adMobNEW.liberarIntersticial = true;
     }
 	
 	// Update is called once per frame
