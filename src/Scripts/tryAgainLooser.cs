@@ -50,6 +50,7 @@ public class tryAgainLooserPanel : MonoBehaviour {
 		if (GameModeController.gramposINT >= 2) 
 		{
 			liberarTryAgain = true;
+			GameModeController.gramposINT -= 2;
 		} 
 		else 
 		{

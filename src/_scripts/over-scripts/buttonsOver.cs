@@ -24,6 +24,10 @@ public class buttonsOver : MonoBehaviour {
     }
 
 	public void reiniciou(){
+		sourceButton.PlayOneShot (somButton);
+		CharacterController.trancarMOVE = false;
+		GameModeController.fomeAtual = 20;
+		SceneManager.LoadScene (GameModeController.levelSalvo);
 	}
 
 	public void quitou(){

@@ -162,6 +162,15 @@ public class traducaoRoom1Up : MonoBehaviour
                 bagPanelShovelTitle = "Shovel";
                 bagPanelShovelDescricao = "Talvez esta pá seja útil \n em algum momento para escapar!";
             }
+            //PASSA CADA TEXTO PARA O SEU CAMPO "_"
+            foreach (var campo in GetType().GetFields())
+            {
+                Text texto = campo.GetValue(this) as Text;
+                if (texto != null)
+                {
+                    texto.text = (string)GetType().GetField(campo.Name.Substring(1)).GetValue(null);
+                }
+            }
             liberarVerificacaoLig = false;
         }
     }

@@ -45,18 +45,18 @@ public class CharacterController : MonoBehaviour
     {
         if(trancarMOVE ==false && liberarEvylinOver.liberarEvy == false) {
             //ANDAR USANDO TECLADO
-            if (trancarMoveU == false && Input.GetKey(KeyCode.UpArrow)) {
+            if (trancarMoveUp == false && Input.GetKey(KeyCode.UpArrow)) {
                 charNEW.transform.Translate(new Vector3(0, 3 * Time.deltaTime, 0));
 
             }
-            if (trancarMoveD == false && Input.GetKey(KeyCode.DownArrow)) {
+            if (trancarMoveDown == false && Input.GetKey(KeyCode.DownArrow)) {
                 charNEW.transform.Translate(new Vector3(0, -3 * Time.deltaTime, 0));
 
             }
-            if (trancarMoveL == false && Input.GetKey(KeyCode.LeftArrow)) {
+            if (trancarMoveLeft == false && Input.GetKey(KeyCode.LeftArrow)) {
                 charNEW.transform.Translate(new Vector3(-3 * Time.deltaTime, 0, 0));
             }
-            if (trancarMoveR == false && Input.GetKey(KeyCode.RightArrow)) {
+            if (trancarMoveRight == false && Input.GetKey(KeyCode.RightArrow)) {
                 charNEW.transform.Translate(new Vector3(3 * Time.deltaTime, 0, 0));
 
             }

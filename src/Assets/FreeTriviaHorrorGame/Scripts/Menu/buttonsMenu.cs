@@ -140,6 +140,7 @@ public class buttonsMenu : MonoBehaviour
     public void clicouEmLanguage()
     {
         sourceButton.PlayOneShot(somButton);
+        GameModeController.linguagemAtual = 1 - GameModeController.linguagemAtual;
     }
     public void clicouEmMoreGames()
     {
