@@ -204,17 +204,22 @@ public class Session
 
     static (object, MemberInfo) Find(object at, string name)
     {
-        var member = (at as Type ?? at.GetType()).GetMember(name, MemberTypes.Field | MemberTypes.Property, Members).FirstOrDefault();
+        var member = MemberNamed(at as Type ?? at.GetType(), name);
         if (member != null) return (at is Type ? null : at, member);
         if (at is Animator || at is Type) return (null, null);
-        var parts = GameObjectOf(at).GetComponents<Component>();
+        var gameObject = GameObjectOf(at);
+        if ((member = MemberNamed(typeof(GameObject), name)) != null) return (gameObject, member);
+        var parts = gameObject.GetComponents<Component>();
         var part = parts.FirstOrDefault(p => p.GetType().Name == name);
         if (part != null) return (part, null);
         foreach (var each in parts)
-            if ((member = each.GetType().GetMember(name, MemberTypes.Field | MemberTypes.Property, Members).FirstOrDefault()) != null)
+            if ((member = MemberNamed(each.GetType(), name)) != null)
                 return (each, member);
         throw new ArgumentException($"no {name} on {Format(at)}");
     }
+
+    static MemberInfo MemberNamed(Type type, string name) =>
+        type.GetMember(name, MemberTypes.Field | MemberTypes.Property, Members).FirstOrDefault();
 }
 
 static class MemberValues
