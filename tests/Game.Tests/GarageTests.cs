@@ -37,6 +37,7 @@ public class GarageTests
             wait 0.1
             click garage.clicouNoArm2
             click garage.ItemQuebraCadeado.clicouNoItem
+            click garage.clicouNoArm4
             wait 0.6
             place garage.charSprite -400 -20
             wait 0.1
@@ -45,6 +46,8 @@ public class GarageTests
         Assert.Equal("Garagem", game.Read("GameModeController.levelSalvo"));
         Assert.Equal(" Fuel:\\n0/6", game.Read("garage.textoFuelCar.text"));
         Assert.Equal("true", game.Read("GameModeController.ItenChaveQuebraCadeadoColetado"));
+        Assert.Equal("true", game.Read("garage.but_Armarios34.itemFuel.activeSelf"));
+        Assert.Equal("true", game.Read("garage.arm4Aberto.activeSelf"));
         foreach (var padlock in new[] { 1, 2, 3 })
             game.Run($"click garage.clicouCadeado{padlock}\n" + Taps(11) + "wait 0.1");
         Assert.Equal("true", game.Read("GameModeController.GaragemAberta"));
