@@ -101,21 +101,25 @@ public class LockTests
         Assert.Equal("false", game.Read("door.panelUsarGramposOuNao.panelLockPick.activeSelf"));
     }
 
+    // Hairpins used at the room-1 door, then a click before the pin has reached any mark: a miss.
+    const string Miss = $"""
+        new door ButPorta
+        {LockPick}
+        show door.panelUsarGramposOuNao
+        wait 0.1
+        click door.panelUsarGramposOuNao.clicouemYES
+        wait 0.3
+        click door.panelUsarGramposOuNao.panelLockPick.clicouNoGrampo
+        wait 0.3
+        """;
+
     [Fact]
     public void MissBeforeTheFirstWinOffersAFreeRetryWhoseNoGivesTheHairpinsBack()
     {
-        var game = Launch.Run($"""
+        var game = Launch.Run("""
             set GameModeController.jaViuTipsLPick true
             set GameModeController.gramposINT 2
-            new door ButPorta
-            {LockPick}
-            show door.panelUsarGramposOuNao
-            wait 0.1
-            click door.panelUsarGramposOuNao.clicouemYES
-            wait 0.3
-            click door.panelUsarGramposOuNao.panelLockPick.clicouNoGrampo
-            wait 0.3
-            """);
+            """ + "\n" + Miss);
         Assert.Contains("sound: somLoose", game.Output);
         Assert.Equal("false", game.Read("door.panelUsarGramposOuNao.panelLockPick.activeSelf"));
         Assert.Equal("true", game.Read("door.panelUsarGramposOuNao.panelLockPick.panelTentarAgainGratis.activeSelf"));
@@ -140,19 +144,11 @@ public class LockTests
     [Fact]
     public void MissAfterAWinBreaksTheHairpinsAndARetryCostsTwoMore()
     {
-        var game = Launch.Run($"""
+        var game = Launch.Run("""
             set GameModeController.PassouDoPrimeiroLockPick true
             set GameModeController.jaViuTipsLPick true
             set GameModeController.gramposINT 4
-            new door ButPorta
-            {LockPick}
-            show door.panelUsarGramposOuNao
-            wait 0.1
-            click door.panelUsarGramposOuNao.clicouemYES
-            wait 0.3
-            click door.panelUsarGramposOuNao.panelLockPick.clicouNoGrampo
-            wait 0.3
-            """);
+            """ + "\n" + Miss);
         Assert.Equal("true", game.Read("door.panelUsarGramposOuNao.panelLockPick.panelTentarAgainLooser.activeSelf"));
         Assert.Equal("false", game.Read("door.panelUsarGramposOuNao.panelLockPick.panelTentarAgainGratis.activeSelf"));
         game.Run("""
