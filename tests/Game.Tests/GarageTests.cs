@@ -118,6 +118,27 @@ public class GarageTests
     }
 
     [Fact]
+    public void NoOnTheCarKeyPanelLeavesTheCarWhereItStands()
+    {
+        var game = Launch.Run(Garage + "\n" + """
+            set GameModeController.fuelAdicionadoNoCar 6
+            set GameModeController.ItenChavedoCarroColetado true
+            set GameModeController.GaragemAberta true
+            set GameModeController.garagemTotalmenteAberta true
+            place garage.charSprite 0 -30
+            wait 0.1
+            click garage.clicouNoCarro
+            wait 0.1
+            click garage.PanelUsarChaveCarro.clicouemNO
+            wait 0.1
+            """);
+        Assert.Equal("false", game.Read("garage.PanelUsarChaveCarro.activeSelf"));
+        game.Run("wait 4\nclick garage.clicouLeftDown\nwait 2");
+        Assert.Equal("false", game.Read("GameModeController.liberarMoveCar"));
+        Assert.Equal("(0, 0, 0)", game.Read("garage.carro.localPosition"));
+    }
+
+    [Fact]
     public void PadlockTapsDecayBelowTenAndNeedTheTool()
     {
         var game = Launch.Run(Garage + "\n" + """

@@ -114,6 +114,26 @@ public class RoomTests
     }
 
     [Fact]
+    public void CrookedPictureGivesItsHairpinOnlyOnce()
+    {
+        const string Visit = """
+            new corridor controleCenaCorrDireita buttons_CenarioDirCorr
+            add corridor.panelObteveGrampos but_Okhairclips
+            place corridor.CharSprite -200 0
+            wait 0.1
+            click corridor.clicouNoFrameTroll
+            wait 0.4
+            """;
+        var game = Launch.Run(Visit + "\nclick corridor.panelObteveGrampos.clicouEmOK\nwait 0.3");
+        Assert.Equal("1", game.Read("GameModeController.gramposINT"));
+        game.Run("place corridor.CharSprite -600 0\nwait 0.1\nclick corridor.clicouNaSetaEsquerda\nwait 0.4");
+        Assert.Equal("corredorEsq", game.Read("scene"));
+        game.Run(Visit);
+        Assert.Equal("false", game.Read("corridor.panelObteveGrampos.activeSelf"));
+        Assert.Equal("1", game.Read("GameModeController.gramposINT"));
+    }
+
+    [Fact]
     public void BathroomLoadsDropsAPictureAndHoldsAFragmentAndHairpins()
     {
         var game = Launch.Run("""

@@ -64,6 +64,6 @@ public class panelUsarChaveCar : MonoBehaviour
     public void clicouemNO()
     {
         sourceButton.PlayOneShot(somButton);
-        liberarContador = true;
+        panelConsumirCarKey.gameObject.SetActive(false);
     }
 }

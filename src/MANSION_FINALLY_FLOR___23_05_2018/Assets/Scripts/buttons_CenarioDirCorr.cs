@@ -139,9 +139,11 @@ public class buttons_CenarioDirCorr : MonoBehaviour {
 
     public void clicouNoFrameTroll() {
         if (controleCenaCorrDireita.pertoDoQuadroTroll == true) {
-            sourcePorta.PlayOneShot(somPorta);
-            quadroTorto.gameObject.SetActive(true);
-            liberarContador4 = true;
+            if (GameModeController.ItemGramposQuadroCorrDireito == false) {
+                sourcePorta.PlayOneShot(somPorta);
+                quadroTorto.gameObject.SetActive(true);
+                liberarContador4 = true;
+            }
         }
         else {
             baloon.gameObject.SetActive(true);
