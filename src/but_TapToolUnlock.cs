@@ -41,6 +41,7 @@ public class but_TapToolUnlock : MonoBehaviour
         sourceButton = GetComponent<AudioSource>();
         sourceWIn = GetComponent<AudioSource>();
         sourceBroken = GetComponent<AudioSource>();
+        sourcePortao = GetComponent<AudioSource>();
     }
 
     // Update is called once per frame

@@ -48,6 +48,7 @@ public class controleDigitos : MonoBehaviour
         sourceWrong = GetComponent<AudioSource>();
         sourceCorrect = GetComponent<AudioSource>();
 
+        digito1escolhido = false;
         digito2escolhido = false;
         digito3escolhido = false;
         digito4escolhido = false;

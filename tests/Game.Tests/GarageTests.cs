@@ -139,6 +139,26 @@ public class GarageTests
     }
 
     [Fact]
+    public void GateOpenedAfterTheThreePadlocksReleasesTheCar()
+    {
+        var game = Launch.Run(Garage + "\n" + """
+            set GameModeController.ItenChaveQuebraCadeadoColetado true
+            place garage.charSprite -400 -20
+            wait 0.1
+            """);
+        foreach (var padlock in new[] { 1, 2, 3 })
+            game.Run($"click garage.clicouCadeado{padlock}\n" + Taps(11) + "wait 0.1");
+        game.Run("""
+            set but_TapToolUnlock.liberarAbrirPortao true
+            show garage.panelUnlockcadeado
+            wait 0.1
+            """);
+        Assert.DoesNotContain("error:", game.Output);
+        Assert.Equal("true", game.Read("garage.panelUnlockcadeado.portaoAberto.activeSelf"));
+        Assert.Equal("true", game.Read("GameModeController.liberarMoveCar"));
+    }
+
+    [Fact]
     public void PadlockTapsDecayBelowTenAndNeedTheTool()
     {
         var game = Launch.Run(Garage + "\n" + """

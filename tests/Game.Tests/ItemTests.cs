@@ -154,6 +154,7 @@ public class ItemTests
         Assert.Equal("1", game.Read("GameModeController.macaINT"));
         Assert.Equal("true", game.Read("GameModeController.possuiApple"));
         Assert.Equal("false", game.Read("apple.panelConsumirMaca.activeSelf"));
+        Assert.Equal("15/20", game.Read("apple.panelConsumirMaca.textoFeedingBarINT.text"));
         game.Run("""
             set GameModeController.fomeAtual 17
             click apple.clicouNoItemMaca
@@ -177,6 +178,7 @@ public class ItemTests
             click choco.clicouemYES
             """);
         Assert.Equal("17", game.Read("GameModeController.fomeAtual"));
+        Assert.Equal("17/20", game.Read("choco.textoFeedingBarINT.text"));
         game.Run("click choco.clicouemYES");
         Assert.Equal("20", game.Read("GameModeController.fomeAtual"));
         Assert.Equal("false", game.Read("GameModeController.possuiChoco"));

@@ -258,19 +258,21 @@ public class LockTests
         wait 0.6
         """;
 
+    const string RightCode = """
+        click safe.PanelCofre.clicandoBut0
+        click safe.PanelCofre.clicandoBut4
+        click safe.PanelCofre.clicandoBut2
+        click safe.PanelCofre.clicandoBut6
+        click safe.PanelCofre.clicandoOkk
+        """;
+
     [Fact]
     public void SafeCodeGivesTheTriangularKeyAndTheSafeIsThenEmpty()
     {
         var game = Launch.Run(Safe);
         Assert.Equal("true", game.Read("safe.quadroCofre.activeSelf"));
         Assert.Equal("true", game.Read("safe.PanelCofre.activeSelf"));
-        game.Run("""
-            click safe.PanelCofre.clicandoBut0
-            click safe.PanelCofre.clicandoBut4
-            click safe.PanelCofre.clicandoBut2
-            click safe.PanelCofre.clicandoBut6
-            click safe.PanelCofre.clicandoOkk
-            """);
+        game.Run(RightCode);
         Assert.Equal("CORRETO", game.Read("safe.PanelCofre.correto.text"));
         Assert.Contains("sound: somCorrect", game.Output);
         game.Run("wait 0.6");
@@ -280,6 +282,22 @@ public class LockTests
         Assert.Equal("1", game.Read("GameModeController.chaveTriINT"));
         game.Run("click safe.clicouNoQuadro");
         Assert.Equal("true", game.Read("safe.panelCofreVazio.activeSelf"));
+    }
+
+    [Fact]
+    public void SafeCodeStartsAtTheFirstDigitWhenTheCorridorIsEnteredAgain()
+    {
+        var game = Launch.Run(Safe + "\n" + """
+            click safe.PanelCofre.clicandoBut1
+            new corridor ControleDeCenaCOResq buttonsCenarioEsq
+            place corridor.CharSprite 0 10
+            wait 2.1
+            click corridor.clicouNaPortaQuarto
+            wait 0.4
+            """);
+        Assert.Equal("room1up", game.Read("scene"));
+        game.Run(Safe + "\n" + RightCode);
+        Assert.Equal("CORRETO", game.Read("safe.PanelCofre.correto.text"));
     }
 
     [Fact]

@@ -60,6 +60,17 @@ public class MovingTests
             wait 1
             """);
         Assert.Equal("(3, 0, 0)", game.Read("hero.charNEW.transform.localPosition"));
+        game.Run("""
+            set CharacterController.trancarMOVE false
+            click hero.clicouLeftDown
+            wait 0.5
+            set CharacterController.trancarMOVE true
+            click hero.clicouLeftUp
+            wait 0.1
+            """);
+        var stopped = game.Read("hero.charNEW.transform.localPosition");
+        game.Run("set CharacterController.trancarMOVE false\nwait 1");
+        Assert.Equal(stopped, game.Read("hero.charNEW.transform.localPosition"));
     }
 
     [Fact]

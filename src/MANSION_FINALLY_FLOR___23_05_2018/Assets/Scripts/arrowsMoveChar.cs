@@ -51,11 +51,9 @@ public class arrowsMoveChar : MonoBehaviour {
         }
     }
     public void clicouRightUp() {
-        if (CharacterController.trancarMOVE == false && liberarEvylinOver.liberarEvy == false) {
-            verificaRight = false;
+        verificaRight = false;
 
-            estaMovendoRight = false;
-        }
+        estaMovendoRight = false;
     }
 
     public void clicouLeftDown() {
@@ -65,10 +63,8 @@ public class arrowsMoveChar : MonoBehaviour {
         }
     }
     public void clicouLeftUp() {
-        if (CharacterController.trancarMOVE == false && liberarEvylinOver.liberarEvy == false) {
-            verificaLeft = false;
-            estaMovendoLeft = false;
-        }
+        verificaLeft = false;
+        estaMovendoLeft = false;
     }
 
     public void clicouUpDown() {
@@ -78,10 +74,8 @@ public class arrowsMoveChar : MonoBehaviour {
         }
     }
     public void clicouUpUp() {
-        if (CharacterController.trancarMOVE == false && liberarEvylinOver.liberarEvy == false) {
-            verificaUp = false;
-            estaMovendoUp = false;
-        }
+        verificaUp = false;
+        estaMovendoUp = false;
     }
 
     public void clicouDownDown() {
@@ -91,9 +85,7 @@ public class arrowsMoveChar : MonoBehaviour {
         }
     }
     public void clicouDownUp() {
-        if (CharacterController.trancarMOVE == false && liberarEvylinOver.liberarEvy == false) {
-            verificaDown = false;
-            estaMovendoDown = false;
-        }
+        verificaDown = false;
+        estaMovendoDown = false;
     }
 }

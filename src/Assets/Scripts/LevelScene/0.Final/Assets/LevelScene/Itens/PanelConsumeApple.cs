@@ -68,10 +68,10 @@ public class PanelConsumeApple : MonoBehaviour {
             itemAppleBag.gameObject.SetActive(false);
             GameModeController.possuiApple = false;
             
+            }
+
             feedingBar.value = GameModeController.fomeAtual;
             textoFeedingBarINT.text = GameModeController.fomeAtual + "/20";
-            
-            }
 
 
             liberarContador = true;
@@ -91,10 +91,10 @@ public class PanelConsumeApple : MonoBehaviour {
 				itemAppleBag.gameObject.SetActive(false);
 				GameModeController.possuiApple = false;
 				
-				feedingBar.value = GameModeController.fomeAtual;
-			textoFeedingBarINT.text = GameModeController.fomeAtual + "/20";
-				
 			}
+
+			feedingBar.value = GameModeController.fomeAtual;
+			textoFeedingBarINT.text = GameModeController.fomeAtual + "/20";
 
 
 			liberarContador = true;

@@ -70,10 +70,10 @@ public class PanelConsumeChoco : MonoBehaviour {
                 itemChocoBag.gameObject.SetActive(false);
                 GameModeController.possuiChoco = false;
 
-                feedingBar.value = GameModeController.fomeAtual;
-                textoFeedingBarINT.text = GameModeController.fomeAtual + "/20";
-
             }
+
+            feedingBar.value = GameModeController.fomeAtual;
+            textoFeedingBarINT.text = GameModeController.fomeAtual + "/20";
 
             liberarContador = true;
 
@@ -90,10 +90,10 @@ public class PanelConsumeChoco : MonoBehaviour {
 				itemChocoBag.gameObject.SetActive(false);
 				GameModeController.possuiChoco = false;
 				
-				feedingBar.value = GameModeController.fomeAtual;
-			    textoFeedingBarINT.text = GameModeController.fomeAtual + "/20";
-				
 			}
+
+			feedingBar.value = GameModeController.fomeAtual;
+			textoFeedingBarINT.text = GameModeController.fomeAtual + "/20";
 
 			liberarContador = true;
 
