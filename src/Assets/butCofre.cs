@@ -26,6 +26,7 @@ public class butCofre : MonoBehaviour
             if (contadorJanela >= 0.5f)
             {
                 PanelCofre.gameObject.SetActive(true);
+                contadorJanela = 0;
                 liberarContadorJanela = false;
             }
         }

@@ -57,6 +57,8 @@ public class butUseHairCLips : MonoBehaviour {
 	}
 	public void clicouemYES()
 	{
+		if (liberarContador == true)
+			return;
 		if (GameModeController.gramposINT >= 2) 
 		{
 			sourceButton.PlayOneShot (somButton);

@@ -28,6 +28,7 @@ public class tryAgainLooserPanel : MonoBehaviour {
 			if (contadorExit >= 0.2f) 
 			{
 				panelTryAgrainLooser.gameObject.SetActive (false);
+				contadorExit = 0f;
 				liberarExit = false;
 			}
 		}
@@ -46,6 +47,8 @@ public class tryAgainLooserPanel : MonoBehaviour {
 	}
 	public void clicouEmYes()
 	{
+		if (liberarTryAgain == true)
+			return;
 		sourceButton.PlayOneShot (somButton);
 		if (GameModeController.gramposINT >= 2) 
 		{

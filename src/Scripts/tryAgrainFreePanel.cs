@@ -25,6 +25,7 @@ public class tryAgrainFreePanel : MonoBehaviour {
 			if (contadorExit >= 0.2f) 
 			{
 				panelTryAgrainFree.gameObject.SetActive (false);
+				contadorExit = 0f;
 				liberarExit = false;
 			}
 		}
@@ -48,6 +49,8 @@ public class tryAgrainFreePanel : MonoBehaviour {
 	}
 	public void clicouEmNao()
 	{
+		if (liberarExit == true)
+			return;
 		sourceButton.PlayOneShot (somButton);
 		liberarExit = true;
 		barradefome.gameObject.SetActive (true);

@@ -49,6 +49,7 @@ public class LockTests
             wait 0.1
             click door.clicouNaPorta
             click door.panelUsarGramposOuNao.clicouemYES
+            click door.panelUsarGramposOuNao.clicouemYES
             wait 0.3
             """);
         Assert.Equal("2", game.Read("GameModeController.gramposINT"));
@@ -134,11 +135,19 @@ public class LockTests
             click door.panelUsarGramposOuNao.panelLockPick.clicouNoGrampo
             wait 0.3
             click door.panelUsarGramposOuNao.panelLockPick.panelTentarAgainGratis.clicouEmNao
+            click door.panelUsarGramposOuNao.panelLockPick.panelTentarAgainGratis.clicouEmNao
             wait 0.3
             """);
         Assert.Equal("2", game.Read("GameModeController.gramposINT"));
         Assert.Equal("false", game.Read("door.panelUsarGramposOuNao.panelLockPick.panelTentarAgainGratis.activeSelf"));
         Assert.Equal("true", game.Read("door.panelUsarGramposOuNao.panelLockPick.panelTentarAgainGratis.charSprite.activeSelf"));
+        // A second miss in the same session: the panel again waits its delay before closing.
+        game.Run("""
+            show door.panelUsarGramposOuNao.panelLockPick.panelTentarAgainGratis
+            click door.panelUsarGramposOuNao.panelLockPick.panelTentarAgainGratis.clicouEmNao
+            wait 0.1
+            """);
+        Assert.Equal("true", game.Read("door.panelUsarGramposOuNao.panelLockPick.panelTentarAgainGratis.activeSelf"));
     }
 
     [Fact]
@@ -153,9 +162,11 @@ public class LockTests
         Assert.Equal("false", game.Read("door.panelUsarGramposOuNao.panelLockPick.panelTentarAgainGratis.activeSelf"));
         game.Run("""
             click door.panelUsarGramposOuNao.panelLockPick.panelTentarAgainLooser.clicouEmYes
+            click door.panelUsarGramposOuNao.panelLockPick.panelTentarAgainLooser.clicouEmYes
             wait 0.3
             """);
         Assert.Equal("0", game.Read("GameModeController.gramposINT"));
+        Assert.Equal("false", game.Read("door.panelUsarGramposOuNao.panelLockPick.panelTentarAgainLooser.baloon.activeSelf"));
         Assert.Equal("true", game.Read("door.panelUsarGramposOuNao.panelLockPick.activeSelf"));
         game.Run("""
             click door.panelUsarGramposOuNao.panelLockPick.clicouNoGrampo
@@ -167,6 +178,12 @@ public class LockTests
         Assert.StartsWith("I don't have hairpins", game.Read("door.panelUsarGramposOuNao.panelLockPick.panelTentarAgainLooser.textoBaloon.text"));
         Assert.Equal("false", game.Read("door.panelUsarGramposOuNao.panelLockPick.activeSelf"));
         Assert.Equal("false", game.Read("door.panelUsarGramposOuNao.panelLockPick.panelTentarAgainLooser.activeSelf"));
+        game.Run("""
+            show door.panelUsarGramposOuNao.panelLockPick.panelTentarAgainLooser
+            click door.panelUsarGramposOuNao.panelLockPick.panelTentarAgainLooser.clicouEmNao
+            wait 0.1
+            """);
+        Assert.Equal("true", game.Read("door.panelUsarGramposOuNao.panelLockPick.panelTentarAgainLooser.activeSelf"));
     }
 
     [Fact]
@@ -328,5 +345,12 @@ public class LockTests
             wait 0.3
             """);
         Assert.Equal("false", game.Read("safe.PanelCofre.activeSelf"));
+        game.Run("""
+            click safe.clicouNoQuadro
+            wait 0.1
+            """);
+        Assert.Equal("false", game.Read("safe.PanelCofre.activeSelf"));
+        game.Run("wait 0.5");
+        Assert.Equal("true", game.Read("safe.PanelCofre.activeSelf"));
     }
 }
